@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class TimeBehaviour : MonoBehaviour{
+	private Rigidbody r;
+	private float _localTimeScale = 1f;
+	public float localTimeScale{
+		set{
+			if(r == null) r = GetComponent<Rigidbody>();
+			if(r != null){
+				// This is the ratio of new to old scale. Going from 1 to 0.5 halves velocity and
+				// drag and doubles mass.
+				float invertTimeScale = value / _localTimeScale;
+				r.angularDrag *= invertTimeScale;
+				r.drag *= invertTimeScale;
+				r.mass /= invertTimeScale;
+				r.velocity *= invertTimeScale;
+				r.angularVelocity *= invertTimeScale;
+			}
+			_localTimeScale = value;
+		}
+		get{ return _localTimeScale; }
+	}
+	public float localDeltaTime{
+		get{ return Time.deltaTime * Time.timeScale *_localTimeScale; }
+	}
+	void FixedUpdate(){
+        Debug.Log("fixed.update");
+		// Net gravity becomes gravity times scale squared, so 0.5 gives a quarter of normal
+		// gravity.
+		if(r != null) r.AddForce( -Physics.gravity + Physics.gravity*(_localTimeScale *_localTimeScale), ForceMode.Acceleration);
+	}
+}
