@@ -45,7 +45,7 @@ public class CloakMotoStuffHelperHelper : MonoBehaviour
         }
         StuffManager.Instance.UpdateClothes(curretSuffHelper);
         cloak.SetActive(true);
-        if(Game.GlobalComponent.Quality.QualityManager.QualityLvl == Game.GlobalComponent.Quality.Lvl.performance)
+        if(Game.GlobalComponent.Quality.QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.VeryLow)
         {
             cloak.GetComponent<Cloth>().enabled = false;
         }

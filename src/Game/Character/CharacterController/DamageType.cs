@@ -1,0 +1,7 @@
+namespace Game.Character.CharacterController
+{
+    public enum DamageType
+    {
+        MeleeHit
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Game.Character
+{
+    public class Player : MonoBehaviour
+    {
+        public GameObject rootModel;
+    }
+}

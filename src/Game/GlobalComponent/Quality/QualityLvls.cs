@@ -1,0 +1,14 @@
+namespace Game.GlobalComponent.Quality
+{
+    /// <summary>
+    /// The quality levels, lowest first.
+    /// </summary>
+    public enum QualityLvls
+    {
+        VeryLow,
+        Low,
+        Mid,
+        High,
+        Ultra
+    }
+}
