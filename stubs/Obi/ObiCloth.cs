@@ -3,19 +3,19 @@ using UnityEngine;
 
 namespace Obi
 {
-    public class ObiCloth : MonoBehaviour
-    {
-        public SkinnedMeshRenderer skinnedMeshRenderer;
+	public class ObiCloth : MonoBehaviour
+	{
+		public SkinnedMeshRenderer skinnedMeshRenderer;
 
-        void Update()
-        {
-            if (skinnedMeshRenderer == null)
-                skinnedMeshRenderer = GetComponent<SkinnedMeshRenderer>();
-        }
+		void Update()
+		{
+			if (skinnedMeshRenderer == null)
+				skinnedMeshRenderer = GetComponent<SkinnedMeshRenderer>();
+		}
 
-        public void Null_for_skinnedMeshRenderer()
-        {
-            skinnedMeshRenderer = null;
-        }
-    }
+		public void Null_for_skinnedMeshRenderer()
+		{
+			skinnedMeshRenderer = null;
+		}
+	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Sirenix.OdinInspector
 {
-    public class SerializedMonoBehaviour : MonoBehaviour
-    {
-    }
+	public class SerializedMonoBehaviour : MonoBehaviour
+	{
+	}
 }

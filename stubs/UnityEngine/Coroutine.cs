@@ -4,10 +4,10 @@ using System.Collections;
 
 namespace UnityEngine
 {
-    public class Coroutine
-    {
-        internal MonoBehaviour owner;
-        internal IEnumerator routine;
-        internal Func<bool> ready;
-    }
+	public class Coroutine
+	{
+		internal MonoBehaviour owner;
+		internal IEnumerator routine;
+		internal Func<bool> ready;
+	}
 }

@@ -3,11 +3,11 @@ using System;
 
 namespace UnityEngine
 {
-    [AttributeUsage(AttributeTargets.Class)]
-    public class CreateAssetMenuAttribute : Attribute
-    {
-        public string fileName;
-        public string menuName;
-        public int order;
-    }
+	[AttributeUsage(AttributeTargets.Class)]
+	public class CreateAssetMenuAttribute : Attribute
+	{
+		public string fileName;
+		public string menuName;
+		public int order;
+	}
 }

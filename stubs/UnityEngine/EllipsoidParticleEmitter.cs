@@ -1,7 +1,7 @@
 // Stand-in for Unity's legacy EllipsoidParticleEmitter.
 namespace UnityEngine
 {
-    public class EllipsoidParticleEmitter : ParticleEmitter
-    {
-    }
+	public class EllipsoidParticleEmitter : ParticleEmitter
+	{
+	}
 }

@@ -1,11 +1,11 @@
 // Stand-in for Unity's ForceMode.
 namespace UnityEngine
 {
-    public enum ForceMode
-    {
-        Force,
-        Acceleration,
-        Impulse,
-        VelocityChange
-    }
+	public enum ForceMode
+	{
+		Force,
+		Acceleration,
+		Impulse,
+		VelocityChange
+	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's Material, known by its name.
 namespace UnityEngine
 {
-    public class Material : Object
-    {
-    }
+	public class Material : Object
+	{
+	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's MeshRenderer.
 namespace UnityEngine
 {
-    public class MeshRenderer : Renderer
-    {
-    }
+	public class MeshRenderer : Renderer
+	{
+	}
 }

@@ -3,38 +3,38 @@ using System.Collections;
 
 namespace UnityEngine
 {
-    public class MonoBehaviour : Behaviour
-    {
-        internal bool awoken;
-        internal bool started;
+	public class MonoBehaviour : Behaviour
+	{
+		internal bool awoken;
+		internal bool started;
 
-        internal void Enter()
-        {
-            if (!awoken)
-            {
-                awoken = true;
-                Send("Awake");
-            }
-            if (enabled)
-                Send("OnEnable");
-        }
+		internal void Enter()
+		{
+			if (!awoken)
+			{
+				awoken = true;
+				Send("Awake");
+			}
+			if (enabled)
+				Send("OnEnable");
+		}
 
-        public void Invoke(string methodName, float time)
-        {
-            Engine.invokes.Add((Time.time + time, this, methodName));
-        }
+		public void Invoke(string methodName, float time)
+		{
+			Engine.invokes.Add((Time.time + time, this, methodName));
+		}
 
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            var coroutine = new Coroutine { owner = this, routine = routine };
-            Engine.coroutines.Add(coroutine);
-            Engine.Resume(coroutine);
-            return coroutine;
-        }
+		public Coroutine StartCoroutine(IEnumerator routine)
+		{
+			var coroutine = new Coroutine { owner = this, routine = routine };
+			Engine.coroutines.Add(coroutine);
+			Engine.Resume(coroutine);
+			return coroutine;
+		}
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            Engine.coroutines.Remove(routine);
-        }
-    }
+		public void StopCoroutine(Coroutine routine)
+		{
+			Engine.coroutines.Remove(routine);
+		}
+	}
 }

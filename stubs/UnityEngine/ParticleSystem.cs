@@ -1,7 +1,7 @@
 // Stand-in for Unity's ParticleSystem; it draws through the ParticleSystemRenderer beside it.
 namespace UnityEngine
 {
-    public class ParticleSystem : Component
-    {
-    }
+	public class ParticleSystem : Component
+	{
+	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's ParticleSystemRenderer.
 namespace UnityEngine
 {
-    public class ParticleSystemRenderer : Renderer
-    {
-    }
+	public class ParticleSystemRenderer : Renderer
+	{
+	}
 }

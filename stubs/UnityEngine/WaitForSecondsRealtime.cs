@@ -1,13 +1,13 @@
 // Stand-in for Unity's WaitForSecondsRealtime: a wait in unscaled time.
 namespace UnityEngine
 {
-    public class WaitForSecondsRealtime
-    {
-        internal float seconds;
+	public class WaitForSecondsRealtime
+	{
+		internal float seconds;
 
-        public WaitForSecondsRealtime(float seconds)
-        {
-            this.seconds = seconds;
-        }
-    }
+		public WaitForSecondsRealtime(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
 }

@@ -3,19 +3,19 @@ using System;
 
 namespace UnityEngine.Events
 {
-    public class UnityEvent
-    {
-        Action listeners;
+	public class UnityEvent
+	{
+		Action listeners;
 
-        public void AddListener(Action call)
-        {
-            listeners += call;
-        }
+		public void AddListener(Action call)
+		{
+			listeners += call;
+		}
 
-        public void Invoke()
-        {
-            if (listeners != null)
-                listeners();
-        }
-    }
+		public void Invoke()
+		{
+			if (listeners != null)
+				listeners();
+		}
+	}
 }

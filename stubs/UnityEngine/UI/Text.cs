@@ -1,8 +1,8 @@
 // Stand-in for Unity's UI Text.
 namespace UnityEngine.UI
 {
-    public class Text : Behaviour
-    {
-        public string text;
-    }
+	public class Text : Behaviour
+	{
+		public string text;
+	}
 }

@@ -6,7 +6,7 @@ namespace Game.GlobalComponent.Qwest
     public class QwestCompletePanel : MonoBehaviour
     {
         public static QwestCompletePanel Instance;
-        public GameObject BuyItemPanel;
+        // Its object is the buy-item panel.
         public Text BuyItemText;
         public BuyItemReward OfferedReward;
 
@@ -19,7 +19,7 @@ namespace Game.GlobalComponent.Qwest
         {
             BuyItemText.text = text;
             OfferedReward = reward;
-            BuyItemPanel.SetActive(true);
+            BuyItemText.gameObject.SetActive(true);
         }
     }
 }
