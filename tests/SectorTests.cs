@@ -28,10 +28,10 @@ public class SectorTests : Scene
 	{
 		Assert.Equal(-1, d.sectors.GetSector(new Vector3(-1, 0, 50)));
 		Assert.Equal(-1, d.sectors.GetSector(new Vector3(50, 0, 1000)));
+		Assert.Equal(-1, d.sectors.GetSector(new Vector3(1000, 0, 50)));
 		Assert.Equal(99, d.sectors.GetSector(new Vector3(999, 0, 999)));
 		d.player.transform.position = new Vector3(950, 0, 50);
 		Assert.True(d.sectors.IsInActiveSector(new Vector3(850, 0, 150)));
 		Assert.False(d.sectors.IsInActiveSector(new Vector3(50, 0, 150)));
-		Assert.False(d.sectors.IsInActiveSector(new Vector3(1050, 0, 50)));
 	}
 }

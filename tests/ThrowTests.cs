@@ -42,8 +42,8 @@ public class ThrowTests : Scene
 		Assert.Equal(-11, status.Health);
 		Assert.True(!spine.isKinematic && spine.velocity.y > 0);
 		Assert.True(car.velocity.y > 0 && car.angularVelocity.magnitude > 0);
-		Near(Vector3.zero, player.velocity);
-		Near(Vector3.zero, plain.velocity);
+		Near(new Vector3(), player.velocity);
+		Near(new Vector3(), plain.velocity);
 
 		d.crate.SetActive(true);
 		plain.transform.position = new Vector3(100, 0, -5);
@@ -53,7 +53,7 @@ public class ThrowTests : Scene
 		Until(3);
 		Assert.True(plain.velocity.y > 0);
 		Near(new Vector3(100.4924f, 0, -0.0868f), hips.transform.position);
-		Near(Vector3.zero, hips.velocity);
+		Near(new Vector3(), hips.velocity);
 	}
 
 	[Fact]
@@ -64,7 +64,7 @@ public class ThrowTests : Scene
 		d.body.drag = 2;
 		d.time.localTimeScale = 0.5f;
 		Near(new Vector3(2, 1, 2), new Vector3(d.body.velocity.x, d.body.drag, d.body.mass));
-		d.body.velocity = Vector3.zero;
+		d.body.velocity = new Vector3();
 		d.body.drag = 0;
 		d.scene.SetActive(true);
 		Until(1);

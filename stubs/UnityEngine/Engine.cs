@@ -1,5 +1,4 @@
 // Stand-in for the Unity player loop: Step plays one frame of the scene, Reset unloads it.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
