@@ -21,10 +21,10 @@ namespace UnityEngine
 			copy.name = original.name + "(Clone)";
 			copy.transform.position = original.transform.position;
 			copy.transform.rotation = original.transform.rotation;
-			foreach (var pair in copies)
+			foreach (var pair in copies.Where(p => p.Key is Component))
 			{
 				// Public and [SerializeField] fields are copied, references into the copied hierarchy point at the copies.
-				for (var t = pair.Key.GetType(); pair.Key is Component && t != typeof(Component); t = t.BaseType)
+				for (var t = pair.Key.GetType(); t != typeof(Component); t = t.BaseType)
 				{
 					foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 					{
