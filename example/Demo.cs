@@ -92,7 +92,7 @@ public class Demo
 
 		var house = Make("House", 0, 30);
 		renderer = house.AddComponent<MeshRenderer>();
-		renderer.materials = new[] { main, main };
+		renderer.sharedMaterials = new[] { main, main };
 		var toLow = ScriptableObject.CreateInstance<RendererQualityDependence>();
 		toLow.material_low = low;
 		toLow.material_main = main;

@@ -33,6 +33,12 @@ public class CloakMotoStuffHelperHelper : MonoBehaviour
         cloak.SetActive(false);
     }
 
+    void OnDestroy()
+    {
+        PlayerInteractionsManager.Instance.sitInMotoEvent.RemoveListener(ActivateTheClosk);
+        StuffManager.Instance.changeCloakOnMoto.RemoveListener(ActivateTheClosk);
+    }
+
     void ActivateTheClosk()
     {
         // The HideMe models are hidden only when seated on the moto.

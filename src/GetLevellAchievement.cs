@@ -8,14 +8,14 @@ public class GetLevellAchievement : Achievement
 
 	public override void GetLevelEvent(int level)
 	{
-		if (level == achiveParams.achiveTarget)
+		if (level >= achiveParams.achiveTarget)
         {
 			achiveParams.achiveCounter = level;
 			AchievComplite();
 			return;
 		}
 
-		// A level past the target is only stored here; completion waits for the next event.
+		// A level below the target is only stored here.
 		if (achiveParams.achiveCounter < achiveParams.achiveTarget)
 		{
 			achiveParams.achiveCounter = level;

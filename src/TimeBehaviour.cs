@@ -7,9 +7,9 @@ public class TimeBehaviour : MonoBehaviour{
 		set{
 			if(r == null) r = GetComponent<Rigidbody>();
 			if(r != null){
-				// This is the ratio of new to old scale. Going from 1 to 0.5 halves velocity and
-				// drag and doubles mass.
-				float invertTimeScale = value / _localTimeScale;
+				// This is the ratio of new to old scale, 0 taken as 0.0001 so a pause can be undone.
+				// Going from 1 to 0.5 halves velocity and drag and doubles mass.
+				float invertTimeScale = System.Math.Max(value, 0.0001f) / System.Math.Max(_localTimeScale, 0.0001f);
 				r.angularDrag *= invertTimeScale;
 				r.drag *= invertTimeScale;
 				r.mass /= invertTimeScale;
@@ -21,7 +21,7 @@ public class TimeBehaviour : MonoBehaviour{
 		get{ return _localTimeScale; }
 	}
 	public float localDeltaTime{
-		get{ return Time.deltaTime * Time.timeScale *_localTimeScale; }
+		get{ return Time.deltaTime *_localTimeScale; }
 	}
 	void FixedUpdate(){
         Debug.Log("fixed.update");

@@ -23,6 +23,9 @@ public class CloakTests : Scene
 		d.rider.SetActive(false);
 		Assert.True(d.cloth.enabled);
 		Assert.False(d.cloak.activeSelf);
+		Engine.Reset();
+		d.interactions.sitInMotoEvent.Invoke();
+		Assert.False(d.cloak.activeSelf);
 	}
 
 	[Fact]

@@ -10,9 +10,9 @@ public class QualityTests : Scene
 		d.scene.SetActive(true);
 		QualityManager.ChangeQuality(QualityLvls.VeryLow, true);
 		Engine.Step(0.02f);
-		Assert.Equal(new[] { d.low, d.low }, d.renderer.materials);
+		Assert.Equal(new[] { d.low, d.low }, d.renderer.sharedMaterials);
 		QualityManager.ChangeQuality(QualityLvls.High, true);
-		Assert.Equal(new[] { d.main, d.main }, d.renderer.materials);
+		Assert.Equal(new[] { d.main, d.main }, d.renderer.sharedMaterials);
 		Assert.Same(d.rich, d.smokeRenderer.material);
 		Assert.Equal(3, QualitySettings.GetQualityLevel());
 		QualityManager.ChangeQuality(QualityLvls.Ultra, true);
@@ -28,7 +28,7 @@ public class QualityTests : Scene
 		QualityManager.ChangeQuality(QualityLvls.VeryLow, true);
 		Until(9.9f);
 		Assert.Equal(0, d.camera.layerCullDistances[20]);
-		d.renderer.materials = new[] { d.main };
+		d.renderer.sharedMaterials = new[] { d.main };
 		Until(10.1f);
 		Assert.Equal(30, d.camera.layerCullDistances[20]);
 		Assert.Same(d.low, d.renderer.material);

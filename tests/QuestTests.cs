@@ -34,10 +34,7 @@ public class QuestTests : Scene
 		Assert.True(first.achiveParams.achiveDone);
 		var second = new GetLevellAchievement();
 		second.Init();
-		second.GetLevelEvent(19);
 		second.GetLevelEvent(25);
-		Assert.False(second.achiveParams.achiveDone);
-		second.GetLevelEvent(1);
 		Assert.True(second.achiveParams.achiveDone);
 	}
 }

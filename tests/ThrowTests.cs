@@ -64,11 +64,17 @@ public class ThrowTests : Scene
 		d.body.drag = 2;
 		d.time.localTimeScale = 0.5f;
 		Near(new Vector3(2, 1, 2), new Vector3(d.body.velocity.x, d.body.drag, d.body.mass));
+		d.time.localTimeScale = 0;
+		d.time.localTimeScale = 0.5f;
+		Near(new Vector3(2, 1, 2), new Vector3(d.body.velocity.x, d.body.drag, d.body.mass));
 		d.body.velocity = new Vector3();
 		d.body.drag = 0;
 		d.scene.SetActive(true);
 		Until(1);
 		Assert.Equal(-9.81f / 4, d.body.velocity.y, 1);
+		Time.timeScale = 0.5f;
+		Engine.Step(0.02f);
+		Assert.Equal(0.005f, d.time.localDeltaTime, 4);
 	}
 
 	[Fact]

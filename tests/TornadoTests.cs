@@ -1,5 +1,6 @@
 using System;
 using Game.Character.CharacterController;
+using Game.GlobalComponent;
 using UnityEngine;
 using Xunit;
 
@@ -25,6 +26,12 @@ public class TornadoTests : Scene
 		Until(14.1f);
 		Assert.True(tornado.activeSelf);
 		Assert.Single(UnityEngine.Object.FindObjectsOfType<move_forward_and_destroy>());
+		Until(15.5f);
+		d.Make("Car", 0, 6).AddComponent<Collider>().gameObject.layer = 8;
+		Until(16.5f);
+		PoolManager.Instance.GetFromPool(d.tornado);
+		Until(17.1f);
+		Assert.True(tornado.activeSelf);
 	}
 
 	[Fact]
@@ -36,10 +43,14 @@ public class TornadoTests : Scene
 		Vector3 stop = tornado.transform.position;
 		Assert.InRange(stop.z, 5, 5.1f);
 		Near(stop, Find("TornadoEnd(Clone)").transform.position);
+		GameObject car = d.Make("Car", 0, 5);
+		car.layer = 8;
+		car.AddComponent<Collider>();
 		Until(6.6f);
 		Near(stop, tornado.transform.position);
 		Until(7);
 		Assert.False(tornado.activeSelf);
+		car.SetActive(false);
 		Until(15);
 		Assert.InRange(tornado.transform.position.z, 3.2f, 4);
 	}

@@ -24,6 +24,16 @@ namespace UnityEngine
 			Engine.invokes.Add((Time.time + time, this, methodName));
 		}
 
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.invokes.Exists(i => i.behaviour == this && i.method == methodName);
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invokes.RemoveAll(i => i.behaviour == this && i.method == methodName);
+		}
+
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			var coroutine = new Coroutine { owner = this, routine = routine };

@@ -11,7 +11,7 @@ namespace UnityEngine
 			set { slots[0] = value; }
 		}
 
-		public Material[] materials
+		public Material[] sharedMaterials
 		{
 			get { return (Material[])slots.Clone(); }
 			set { slots = (Material[])value.Clone(); }

@@ -67,6 +67,16 @@ namespace Game.GlobalComponent {
 			onDeactivate += listener;
 		}
 
+		public void RemoveOnActivateListener (Action<int[]> listener)
+		{
+			onActivate -= listener;
+		}
+
+		public void RemoveOnDeactivateListener (Action<int[]> listener)
+		{
+			onDeactivate -= listener;
+		}
+
 		private List<int> ActiveAround (int sector)
 		{
 			var sectors = new List<int> ();

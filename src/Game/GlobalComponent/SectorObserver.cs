@@ -25,6 +25,12 @@ namespace Game.GlobalComponent {
 			}
 		}
 
+		protected virtual void OnDestroy ()
+		{
+			SectorManager.Instance.RemoveOnActivateListener (ActivateSectorProcessing);
+			SectorManager.Instance.RemoveOnDeactivateListener (DeactivateSectorProcessing);
+		}
+
 		void ActivateSectorProcessing (int[] sectorArray)
 		{
 			foreach (var item in sectorArray) {

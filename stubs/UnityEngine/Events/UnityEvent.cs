@@ -12,6 +12,11 @@ namespace UnityEngine.Events
 			listeners += call;
 		}
 
+		public void RemoveListener(Action call)
+		{
+			listeners -= call;
+		}
+
 		public void Invoke()
 		{
 			if (listeners != null)

@@ -25,7 +25,7 @@ namespace Game.Character.CharacterController
                     endingTornadoFromPool.transform.position = parentTornado.transform.position;
                     endingTornadoFromPool.transform.rotation = parentTornado.transform.rotation;
                 }
-                if(parentTornado != null)
+                if(parentTornado != null && !IsInvoking("ReturTornadoToPool"))
                 {
                     tornadoMoving = parentTornado.GetComponent<move_forward_and_destroy>();
                     // Speed is saved and zeroed so the tornado halts for 1.5 seconds before it is
@@ -45,6 +45,11 @@ namespace Game.Character.CharacterController
                 tornadoMoving.tornadoSpeed = tornadoSpeed;
                 PoolManager.Instance.ReturnToPool(parentTornado);
             }     
+        }
+        // Pooled when its life ends during the halt: no second return.
+        private void OnDisable()
+        {
+            CancelInvoke("ReturTornadoToPool");
         }
     }
 }

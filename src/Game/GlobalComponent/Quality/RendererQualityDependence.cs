@@ -11,14 +11,14 @@ namespace Game.GlobalComponent.Quality
 	    protected override void QualitySetupProcessing(MeshRenderer obj, QualityLvls state)
 	    {
 			// Editing this copied array changes nothing until it is assigned back to
-			// obj.materials.
-			Material[] materials = obj.materials;
+			// obj.sharedMaterials.
+			Material[] materials = obj.sharedMaterials;
 			for (int i = 0; i < materials.Length; i++)
 	        {
 				materials[i] = material_low;
 	        }
 
-			obj.materials = materials;
+			obj.sharedMaterials = materials;
 		}
 		/// <summary>
 		/// Every slot gets material_main, whatever each slot held before setup.
@@ -26,13 +26,13 @@ namespace Game.GlobalComponent.Quality
 		protected override void QualityUninstallProcessing(MeshRenderer obj, QualityLvls state)
 		{
 			Debug.Log("run instance QualityUninstallProcessing");
-			Material[] materials = obj.materials;
+			Material[] materials = obj.sharedMaterials;
 			for (int i = 0; i < materials.Length; i++)
 			{
 				materials[i] = material_main;
 			}
 
-			obj.materials = materials;
+			obj.sharedMaterials = materials;
 		}
 	}
 }
