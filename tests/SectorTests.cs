@@ -1,3 +1,5 @@
+using System.Reflection;
+using Game.GlobalComponent;
 using UnityEngine;
 using Xunit;
 
@@ -21,6 +23,14 @@ public class SectorTests : Scene
 		d.player.transform.position = new Vector3(420, 0, 480);
 		Engine.Step(0.02f);
 		Assert.False(d.shop.activeSelf);
+
+		// The unloaded block's observer no longer hears the manager, which lives on.
+		d.blockShowing.enabled = true;
+		d.shop.SetActive(true);
+		Engine.Reset();
+		d.player.transform.position = new Vector3(50, 0, 50);
+		typeof(SectorManager).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d.sectors, null);
+		Assert.True(d.shop.activeSelf);
 	}
 
 	[Fact]
