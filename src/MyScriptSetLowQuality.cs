@@ -20,12 +20,12 @@ public class MyScriptSetLowQuality : MonoBehaviour
         // Static event, so it is removed in OnDestroy to stop it calling into a destroyed
         // instance.
         QualityManager.updateQuality += MyScriptSetLowQualityfun;
-        SectorChilderShowing[] arrOfSectorChilderShowing = FindObjectsOfType<SectorChilderShowing>() as SectorChilderShowing[];
+        SectorChilderShowing[] arrOfSectorChilderShowing = FindObjectsOfType<SectorChilderShowing>();
         foreach(SectorChilderShowing SectorChilderShowingElement in arrOfSectorChilderShowing)
         {
             listOfSectorChilderShowing.Add(SectorChilderShowingElement);
         }
-        QualityDependentObject[] arrOfqualityDependentObject = FindObjectsOfType<QualityDependentObject>() as QualityDependentObject[];
+        QualityDependentObject[] arrOfqualityDependentObject = FindObjectsOfType<QualityDependentObject>();
         foreach (QualityDependentObject QualityDependentObjectElement in arrOfqualityDependentObject)
         {
             listOfQualityDependentObject.Add(QualityDependentObjectElement);
@@ -63,7 +63,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
         // camera's far clip plane, so Low, matching no branch, cuts no layer early.
         float[] distances = new float[32];
 
-        if (QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.VeryLow)
+        if (QualityManager.QualityLvl == QualityLvls.VeryLow)
         {
             distances[12] = 50;
             distances[15] = 50;
@@ -75,7 +75,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
             ActivateDeactivatelistOfSectorChilderShowing(false);
         }
 
-        if (QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.Ultra)
+        if (QualityManager.QualityLvl == QualityLvls.Ultra)
         {
             distances[12] = 200;
             distances[27] = 300;
@@ -87,7 +87,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
             ActivateDeactivatelistOfSectorChilderShowing(true);
         }
 
-        if (QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.High)
+        if (QualityManager.QualityLvl == QualityLvls.High)
         {
             distances[12] = 100;
             distances[19] = 150;
@@ -99,7 +99,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
             ActivateDeactivatelistOfSectorChilderShowing(false);
         }
 
-        if (QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.Mid)
+        if (QualityManager.QualityLvl == QualityLvls.Mid)
         {
             distances[12] = 100;
             // On Mid, 0 leaves these layers at the far clip plane; only layer 12 is cut, to 100.
@@ -116,8 +116,8 @@ public class MyScriptSetLowQuality : MonoBehaviour
 
     private void SetLowQuality()
     {
-        if (QualityManager.QualityLvl == Game.GlobalComponent.Quality.QualityLvls.VeryLow)
-            QualityManager.ChangeQuality(Game.GlobalComponent.Quality.QualityLvls.Low, true);
+        if (QualityManager.QualityLvl == QualityLvls.VeryLow)
+            QualityManager.ChangeQuality(QualityLvls.Low, true);
     }
 
     private void ResetQuality()

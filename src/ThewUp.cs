@@ -47,7 +47,7 @@ public class ThewUp : MonoBehaviour
         HumanoidStatusNPC humanoidStatus = otherGameObject.GetComponentInParent<HumanoidStatusNPC> ();
         if (humanoidStatus != null) {
             // Recibe el daño
-            humanoidStatus.OnHit (Game.Character.CharacterController.DamageType.MeleeHit, PlayerInteractionsManager.Instance.Player, 111, hitPosition, Vector3.up * addingForce);
+            humanoidStatus.OnHit (DamageType.MeleeHit, PlayerInteractionsManager.Instance.Player, 111, hitPosition, Vector3.up * addingForce);
 
             // Saca al NPC de la animación y lo desactiva para que aplique físicas
             humanoidStatus.ReplaceOnRagdoll (true, Vector3.up * addingForce);
