@@ -9,8 +9,8 @@ public class CloakUpdaterManager : MonoBehaviour
 {
     public ObiCloth targetCloth;
     public float timeWait = 2f;
-    Coroutine exampleRoutine;
-    IEnumerator Example()
+    Coroutine refreshRoutine;
+    IEnumerator RefreshCloth()
     {
         while (true)
         {
@@ -22,15 +22,15 @@ public class CloakUpdaterManager : MonoBehaviour
     }
     void OnEnable()
     {
-        exampleRoutine = StartCoroutine(Example());
+        refreshRoutine = StartCoroutine(RefreshCloth());
     }
     void OnDisable()
     {
         // Stopping here stops a second loop from piling up when OnEnable runs again.
-        if (exampleRoutine != null)
+        if (refreshRoutine != null)
         {
-            StopCoroutine(exampleRoutine);
-            exampleRoutine = null;
+            StopCoroutine(refreshRoutine);
+            refreshRoutine = null;
         }
     }
 }
