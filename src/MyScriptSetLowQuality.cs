@@ -19,7 +19,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
     {
         // Static event, so it is removed in OnDestroy to stop it calling into a destroyed
         // instance.
-        QualityManager.updateQuality += MyScriptSetLowQualityfun;
+        QualityManager.updateQuality += UpdateCulling;
         SectorChilderShowing[] arrOfSectorChilderShowing = FindObjectsOfType<SectorChilderShowing>();
         foreach(SectorChilderShowing SectorChilderShowingElement in arrOfSectorChilderShowing)
         {
@@ -38,7 +38,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
 
     private void OnDestroy()
     {
-        QualityManager.updateQuality -= MyScriptSetLowQualityfun;
+        QualityManager.updateQuality -= UpdateCulling;
     }
 
     private void ActivateDeactivatelistOfSectorChilderShowing(bool activate)
@@ -57,7 +57,7 @@ public class MyScriptSetLowQuality : MonoBehaviour
         }
     }
 
-    private void MyScriptSetLowQualityfun()
+    private void UpdateCulling()
     {
         // A new array each time: any layer not set below stays 0, which Unity reads as the
         // camera's far clip plane, so Low, matching no branch, cuts no layer early.
@@ -125,6 +125,6 @@ public class MyScriptSetLowQuality : MonoBehaviour
             // Runs setup for the current level only, with no uninstall of the previous one, then
             // resets culling.
             RunQualityDependObjectProcessingFunction();
-            MyScriptSetLowQualityfun();
+            UpdateCulling();
     }
 }
