@@ -9,12 +9,12 @@ public class TimeBehaviour : MonoBehaviour{
 			if(r != null){
 				// This is the ratio of new to old scale, 0 taken as 0.0001 so a pause can be undone.
 				// Going from 1 to 0.5 halves velocity and drag and doubles mass.
-				float invertTimeScale = System.Math.Max(value, 0.0001f) / System.Math.Max(_localTimeScale, 0.0001f);
-				r.angularDrag *= invertTimeScale;
-				r.drag *= invertTimeScale;
-				r.mass /= invertTimeScale;
-				r.velocity *= invertTimeScale;
-				r.angularVelocity *= invertTimeScale;
+				float timeScaleRatio = System.Math.Max(value, 0.0001f) / System.Math.Max(_localTimeScale, 0.0001f);
+				r.angularDrag *= timeScaleRatio;
+				r.drag *= timeScaleRatio;
+				r.mass /= timeScaleRatio;
+				r.velocity *= timeScaleRatio;
+				r.angularVelocity *= timeScaleRatio;
 			}
 			_localTimeScale = value;
 		}
