@@ -17,7 +17,7 @@ namespace Game.Character.CharacterController {
             this.initialSpeed = tornadoSpeed;
 
             StartCoroutine (
-                VoidOmmitTheTornado (timeOfLife)
+                ReturnToPoolAfter (timeOfLife)
             );
         }
         void Update () {
@@ -25,7 +25,7 @@ namespace Game.Character.CharacterController {
             transform.position += transform.forward * Time.deltaTime * tornadoSpeed;
         }
 
-        IEnumerator VoidOmmitTheTornado (float waitTime) {
+        IEnumerator ReturnToPoolAfter (float waitTime) {
             yield return new WaitForSeconds (waitTime);
             this.tornadoSpeed = this.initialSpeed;
             PoolManager.Instance.ReturnToPool (gameObject);
